@@ -15,6 +15,7 @@ namespace configurator
         {
           Module1.WinUsb_Free(Module1.gcpProgrammer->programmer);
           Module1.delete(Module1.gcpProgrammer);
+          Module1.gcpProgrammer = null;
         }
       }
       base.Dispose(disposing);
