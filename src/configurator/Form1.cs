@@ -105,6 +105,19 @@ namespace configurator
       }
     }
 
+    private unsafe void copyFromFormToProgrammer()
+    {
+      Programmer *p = Module1.gcpProgrammer;
+      p->ispFrequencyType = Convert.ToByte(ispFrequency.SelectedValue);
+      p->targetVccMinimum = (byte)(targetVccMinimum.Value / 32);
+      p->targetVccMaximumRange = (byte)(targetVccMaximumRange.Value / 32);
+      p->lineAIdentity = Convert.ToByte(lineAIdentity.SelectedValue);
+      p->lineBIdentity = Convert.ToByte(lineBIdentity.SelectedValue);
+      p->hardwareVersion = (byte)hardwareVersion.Value;
+      p->softwareVersionMajor = (byte)softwareVersionMajor.Value;
+      p->softwareVersionMinor = (byte)softwareVersionMinor.Value;
+    }
+
     private unsafe void connectButton_Click(object sender, EventArgs e)
     {
       // The same button toggles between connecting and disconnecting, depending on whether a
@@ -115,6 +128,21 @@ namespace configurator
         connect();
 
       copyFromProgrammerToForm();
+    }
+
+    private unsafe void connect()
+    {
+      try
+      {
+        Module1.gcpProgrammer = Module1.openProgrammer();
+      }
+      catch (Exception ex)
+      {
+        errorMessage("There was an error connecting to the programmer: " + ex.Message);
+        return;
+      }
+
+      readVariablesFromDevice();
     }
 
     private unsafe void disconnect()
