@@ -269,9 +269,10 @@ namespace configurator
           errorMessage("There was an error writing information to the programmer: " +
             ex.Message);
 
-          // After a write failure the connection is dropped. With OK the dialog stays open so the
-          // user can reconnect.
+          // After a write failure the connection is dropped and the form shows it. With OK the
+          // dialog stays open so the user can reconnect.
           disconnect();
+          copyFromProgrammerToForm();
         }
       }
     }
