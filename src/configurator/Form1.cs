@@ -75,9 +75,8 @@ namespace configurator
         targetVccMaximumRange.Value = p->targetVccMaximumRange * 32;
         copyMeasurementsFromProgrammerToForm();
 
-        byte ispFreqTypeByte = p->ispFrequencyType;
-        byte ispFreqLookupVal = 0;
-        switch (ispFreqTypeByte)
+        byte ispFreqLookupVal;
+        switch (p->ispFrequencyType)
         {
           case 0: ispFreqLookupVal = 0; break;
           case 1: ispFreqLookupVal = 1; break;
@@ -86,17 +85,17 @@ namespace configurator
           // Firmware values 0 to 3 map to themselves. Any other value up to 38 selects entry 38,
           // and anything above selects 254 (for example, 20 gives 38 and 100 gives 254), so the
           // combo box always finds a matching sckDuration.
-          default: ispFreqLookupVal = (byte)((ispFreqTypeByte <= 38) ? 38 : 254); break;
+          default: ispFreqLookupVal = (byte)((p->ispFrequencyType <= 38) ? 38 : 254); break;
         }
 
         // If no list entry has a matching sckDuration, the combo box ends up with no selection.
-        ispFrequency.SelectedValue = (byte)ispFreqLookupVal;
+        ispFrequency.SelectedValue = ispFreqLookupVal;
         lineAIdentity.SelectedValue = p->lineAIdentity;
         lineBIdentity.SelectedValue = p->lineBIdentity;
 
-        hardwareVersion.Value = (decimal)p->hardwareVersion;
-        softwareVersionMajor.Value = (decimal)p->softwareVersionMajor;
-        softwareVersionMinor.Value = (decimal)p->softwareVersionMinor;
+        hardwareVersion.Value = p->hardwareVersion;
+        softwareVersionMajor.Value = p->softwareVersionMajor;
+        softwareVersionMinor.Value = p->softwareVersionMinor;
 
         // Disable apply button
         applyButton.Enabled = false;
@@ -341,13 +340,13 @@ namespace configurator
       // A minimum above the maximum is treated as having no measurement, and both fields show N/A.
       if (p != null && p->targetVccMeasuredMinimum <= p->targetVccMeasuredMaximum)
       {
-        int minimum = (int)p->targetVccMeasuredMinimum * 32;
+        int minimum = p->targetVccMeasuredMinimum * 32;
         targetVccMeasuredMinimum.Text = minimum.ToString();
 
         // The bytes are widened to int before subtracting, and the branch only runs when minimum
         // <= maximum, so the range is never negative. For example, 150 and 140 give (150 - 140) *
         // 32 = 320 mV.
-        int range = ((int)p->targetVccMeasuredMaximum - (int)p->targetVccMeasuredMinimum) * 32;
+        int range = (p->targetVccMeasuredMaximum - p->targetVccMeasuredMinimum) * 32;
         targetVccMeasuredRange.Text = range.ToString();
       }
       else
@@ -368,7 +367,7 @@ namespace configurator
           case 4: programmingError.Text = "The computer's USB controller deconfigured the progammer, so programming was aborted."; break;
           case 5: programmingError.Text = "The computer's USB controller put the programmer in suspend mode, so programming was aborted."; break;
           // Unrecognised codes are shown in hex so that they can still be reported.
-          default: programmingError.Text = "Error code 0x" + ((byte)errorCode).ToString("x"); break;
+          default: programmingError.Text = "Error code 0x" + errorCode.ToString("x"); break;
         }
       }
     }
