@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 internal class IspFrequency {
@@ -9,12 +8,12 @@ internal class IspFrequency {
   /// </summary>
   public static List<IspFrequency> supportedFrequencies() {
     List<IspFrequency> list = new List<IspFrequency>();
-    list.Add(new IspFrequency("2000 kHz", (byte)0));
-    list.Add(new IspFrequency("1500 kHz", (byte)1));
-    list.Add(new IspFrequency("750 kHz", (byte)2));
-    list.Add(new IspFrequency("200 kHz", (byte)3));
-    list.Add(new IspFrequency("4.0 kHz", (byte)38));
-    list.Add(new IspFrequency("1.5 kHz", (byte)254));
+    list.Add(new IspFrequency("2000 kHz", 0));
+    list.Add(new IspFrequency("1500 kHz", 1));
+    list.Add(new IspFrequency("750 kHz", 2));
+    list.Add(new IspFrequency("200 kHz", 3));
+    list.Add(new IspFrequency("4.0 kHz", 38));
+    list.Add(new IspFrequency("1.5 kHz", 254));
     return list;
   }
   
@@ -22,23 +21,23 @@ internal class IspFrequency {
     // Values 0 to 3 are already supported and pass through unchanged.
     switch (sckDuration) {
       case 0:
-        return (byte)0;
+        return 0;
       case 1:
-        return (byte)1;
+        return 1;
       case 2:
-        return (byte)2;
+        return 2;
       case 3:
-        return (byte)3;
+        return 3;
       default:
         // Any value above 38 maps to 254; values from 4 to 38 map to 38, e.g. 100 gives 254 and 20
         // gives 38.
-        return sckDuration > (byte)38 ? (byte)254 : (byte)38;
+        return sckDuration > 38 ? (byte)254 : (byte)38;
     }
   }
   
   // get, set
   public string name { get; set; }
-  public ValueType sckDuration { get; set; }
+  public byte sckDuration { get; set; }
   
   private IspFrequency(string name, byte sckDuration) {
     this.name = name;
