@@ -15,7 +15,6 @@ namespace CrtImplementationDetails {
       bool lockTaken = false;
       RuntimeHelpers.PrepareConstrainedRegions();
       try {
-        RuntimeHelpers.PrepareConstrainedRegions();
         Monitor.Enter(@lock, ref lockTaken);
         // Preparing the handler now lets it run during unload without needing compilation then.
         RuntimeHelpers.PrepareDelegate(handler);
@@ -46,7 +45,6 @@ namespace CrtImplementationDetails {
       bool lockTaken = false;
       RuntimeHelpers.PrepareConstrainedRegions();
       try {
-        RuntimeHelpers.PrepareConstrainedRegions();
         Monitor.Enter(@lock, ref lockTaken);
         IEnumerator enumerator = GetEnumerator();
         try {
