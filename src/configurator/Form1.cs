@@ -75,21 +75,8 @@ namespace configurator
         targetVccMaximumRange.Value = p->targetVccMaximumRange * 32;
         copyMeasurementsFromProgrammerToForm();
 
-        byte ispFreqLookupVal;
-        switch (p->ispFrequencyType)
-        {
-          case 0: ispFreqLookupVal = 0; break;
-          case 1: ispFreqLookupVal = 1; break;
-          case 2: ispFreqLookupVal = 2; break;
-          case 3: ispFreqLookupVal = 3; break;
-          // Firmware values 0 to 3 map to themselves. Any other value up to 38 selects entry 38,
-          // and anything above selects 254 (for example, 20 gives 38 and 100 gives 254), so the
-          // combo box always finds a matching sckDuration.
-          default: ispFreqLookupVal = (byte)((p->ispFrequencyType <= 38) ? 38 : 254); break;
-        }
-
         // If no list entry has a matching sckDuration, the combo box ends up with no selection.
-        ispFrequency.SelectedValue = ispFreqLookupVal;
+        ispFrequency.SelectedValue = IspFrequency.convertToStandardSckDuration(p->ispFrequencyType);
         lineAIdentity.SelectedValue = p->lineAIdentity;
         lineBIdentity.SelectedValue = p->lineBIdentity;
 
